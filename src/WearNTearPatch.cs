@@ -23,6 +23,7 @@ namespace GuardianWard
 
             // Every listed damage type is scaled alike; with multiplier 0.3, a 100 chop hit
             // becomes 30.
+            hit.m_damage.m_damage    *= mult;
             hit.m_damage.m_blunt     *= mult;
             hit.m_damage.m_slash     *= mult;
             hit.m_damage.m_pierce    *= mult;

@@ -9,7 +9,7 @@ namespace Jotunn.Configs
     public class PieceConfig
     {
         public string Name, Description, PieceTable, Category;
-        public List<(string Item, int Amount, bool Recover)> Requirements = new List<(string, int, bool)>();
+        public List<(string Item, int Amount, bool Recover)> Requirements = new();
 
         public void AddRequirement(string item, int amount, bool recover) => Requirements.Add((item, amount, recover));
     }
@@ -37,8 +37,8 @@ namespace Jotunn.Managers
 {
     public class PieceManager
     {
-        public static readonly PieceManager Instance = new PieceManager();
-        public readonly List<CustomPiece> Pieces = new List<CustomPiece>();
+        public static readonly PieceManager Instance = new();
+        public readonly List<CustomPiece> Pieces = new();
 
         public void AddPiece(CustomPiece customPiece) => Pieces.Add(customPiece);
 

@@ -64,8 +64,8 @@ namespace UnityEngine
 
     public class GameObject : Object
     {
-        internal static readonly List<GameObject> All = new List<GameObject>();
-        internal readonly List<Component> Components = new List<Component>();
+        internal static readonly List<GameObject> All = new();
+        internal readonly List<Component> Components = new();
 
         public Transform transform = new Transform();
         public bool activeSelf = true;

@@ -8,7 +8,7 @@ public class WearNTear : MonoBehaviour
     public void Damage(HitData hit)
     {
         var d = hit.m_damage;
-        m_health -= d.m_blunt + d.m_slash + d.m_pierce + d.m_chop + d.m_pickaxe + d.m_fire + d.m_frost + d.m_lightning + d.m_poison + d.m_spirit;
+        m_health -= d.m_damage + d.m_blunt + d.m_slash + d.m_pierce + d.m_chop + d.m_pickaxe + d.m_fire + d.m_frost + d.m_lightning + d.m_poison + d.m_spirit;
     }
 }
 
@@ -18,6 +18,6 @@ public class HitData
 
     public struct DamageTypes
     {
-        public float m_blunt, m_slash, m_pierce, m_chop, m_pickaxe, m_fire, m_frost, m_lightning, m_poison, m_spirit;
+        public float m_damage, m_blunt, m_slash, m_pierce, m_chop, m_pickaxe, m_fire, m_frost, m_lightning, m_poison, m_spirit;
     }
 }

@@ -42,13 +42,13 @@ namespace Tests
         [Fact]
         public void HitInsideWardIsScaledByTheFileMultiplier()
         {
-            Assert.Equal(70, Program.Hit(10, TenTypesOfTen()), 3);
-            Assert.Equal(0, Program.Hit(80, TenTypesOfTen()));
+            Assert.Equal(67, Program.Hit(10, AllTypesOfTen()), 3);
+            Assert.Equal(-10, Program.Hit(80, AllTypesOfTen()));
         }
 
-        private static HitData TenTypesOfTen()
+        private static HitData AllTypesOfTen()
         {
-            return new HitData { m_damage = { m_blunt = 10, m_slash = 10, m_pierce = 10, m_chop = 10, m_pickaxe = 10,
+            return new HitData { m_damage = { m_damage = 10, m_blunt = 10, m_slash = 10, m_pierce = 10, m_chop = 10, m_pickaxe = 10,
                 m_fire = 10, m_frost = 10, m_lightning = 10, m_poison = 10, m_spirit = 10 } };
         }
     }
